@@ -408,7 +408,7 @@ namespace SecVoice
 
             Settings.Default.lastCheckedForUpdate = date();
             Settings.Default.Save();
-            this.Invoke(new Action(()=>checkForUpdatesButton.Text = "öpölpö" + date() + ")"));
+            this.Invoke(new Action(()=>checkForUpdatesButton.Text = Resources.SVUpdater_lastCheckedForUpdates + date() + ")"));
 
             if (!overrideThis.Equals(VERSION))
             {

@@ -16,8 +16,8 @@ namespace SecVoice.audio
         public void InitOpusCodecHelper() 
         {
             // Mono at 48 kHz, matching the 960-sample frames used below.
-            this._encoder = OpusEncoder.Create(48000, 1, OpusApplication.OPUS_APPLICATION_AUDIO);
-            this._decoder = OpusDecoder.Create(48000, 1);
+            this._encoder = new OpusEncoder(48000, 1, OpusApplication.OPUS_APPLICATION_AUDIO);
+            this._decoder = new OpusDecoder(48000, 1);
         }
 
         /// <summary>

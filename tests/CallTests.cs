@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using SecVoice.network;
+using Xunit;
+
+namespace SecVoice.Tests
+{
+    /// <summary>
+    /// The program's window, and a second user who is connected through a Connection of its own.
+    /// </summary>
+    [Collection("server")]
+    public class CallTests : IDisposable
+    {
+        private readonly string _name = Ui.UniqueName("anna");
+        private readonly string _otherName = Ui.UniqueName("bernd");
+        private readonly Client _client;
+        private readonly Connection _other = new Connection("127.0.0.1", 16550);
+        private readonly string[] _otherLogin;
+
+        public CallTests()
+        {
+            Client.NewUser();
+            this._client = Client.Start(this._name);
+            this._other.Connect();
+            this._otherLogin = this._other.Register(this._otherName);
+        }
+
+        public void Dispose()
+        {
+            this._client.Close();
+            this._other.Disconnect();
+        }
+
+        [Fact]
+        public void DialingAnotherUserRings()
+        {
+            this._client.Type("numberTextBox", this._otherLogin[1]);
+            Ui.Click(this._client.Window, "connectButton");
+
+            this._client.WaitForStatus(0, "Status: Klingeln...");
+        }
+
+        [Fact]
+        public void ACallFromAnotherUserShowsTheCaller()
+        {
+            Assert.True(this._other.Dial(this._otherLogin[0], this._client.Window.ownNumber, int.Parse(this._otherLogin[1])));
+
+            this._client.WaitForStatus(0, "Status: Eingehender Anruf von " + this._otherName);
+        }
+
+        [Fact]
+        public void DialingAnUnknownNumberFails()
+        {
+            this._client.Type("numberTextBox", "999999");
+            Ui.Click(this._client.Window, "connectButton");
+
+            this._client.WaitForStatus(0, "Status: Fehler");
+            Assert.True(Ui.On(this._client.Window, () => this._client.Window.Controls.Find("connectButton", true)[0].Enabled));
+        }
+
+        [Fact]
+        public void ANumberThatIsNoNumberShowsThePopup()
+        {
+            this._client.Type("numberTextBox", "abc");
+            Ui.Click(this._client.Window, "connectButton");
+
+            Form box = Ui.Dialog("SecVoice");
+            Assert.Equal("Das ist keine gültige Rufnummer!", Ui.MessageText(box));
+            Ui.Answer(box, DialogResult.OK);
+            Assert.Equal("Status: IDLE", this._client.StatusBar(0));
+        }
+
+        [Fact]
+        public void ThePhoneBookListsBothOnlineAndItsButtonDials()
+        {
+            Ui.Click(this._client.Window, "getPhoneBookDataButton");
+            var grid = (DataGridView) this._client.Window.Controls.Find("dataGridView1", true)[0];
+            Func<string, DataGridViewRow> row = name => Ui.On(grid,
+                () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string) r.Cells[0].Value == name));
+            DataGridViewRow other = Ui.WaitFor(() => row(this._otherName), "the phone book");
+            Assert.Equal("Online", Ui.On(grid, () => other.Cells[2].Value));
+            Assert.Equal("Online", Ui.On(grid, () => row(this._name).Cells[2].Value));
+            Assert.Equal(this._otherLogin[1], Ui.On(grid, () => other.Cells[1].Value));
+
+            MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick",
+                BindingFlags.NonPublic | BindingFlags.Instance);
+            Ui.Do(grid, () => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, other.Index) }));
+
+            this._client.WaitForStatus(0, "Status: Klingeln...");
+            Ui.WaitFor(() => this._client.Text("getPhoneBookDataButton").StartsWith("Daten abrufen (zuletzt: "),
+                "the phone book button to be ready again");
+        }
+
+        [Fact]
+        public void StartShowsVoiceDataAndStopEndsIt()
+        {
+            Ui.Click(this._client.Window, "startButton");
+            this._client.WaitForStatus(2, "voice data avaliable");
+
+            Ui.Click(this._client.Window, "stopButton");
+            Ui.WaitFor(() => Regex.IsMatch(this._client.StatusBar(2), @"^\d+ ms$"), "the ping after stop");
+        }
+
+        [Fact]
+        public void TheDisconnectButtonEndsTheProgram()
+        {
+            Ui.Do(this._client.Window, this._client.Window.Activate);
+            Ui.WaitFor(() => Form.ActiveForm == this._client.Window, "the window to be active");
+            Ui.Click(this._client.Window, "disconnectButton");
+
+            Assert.True(this._client.Thread.Join(TimeSpan.FromSeconds(20)), "the program did not end");
+        }
+
+        [Fact]
+        public void TheKeyPairButtonTellsItIsNotImplemented()
+        {
+            Ui.Click(this._client.Window, "generateKeypairButton");
+
+            Form box = Ui.Dialog("SecVoice");
+            Assert.Equal("Diese Funktion ist noch nicht implementiert.", Ui.MessageText(box));
+            Ui.Answer(box, DialogResult.OK);
+        }
+    }
+}
