@@ -111,7 +111,7 @@ namespace SecVoice.Tests
             Ui.WaitFor(() => Form.ActiveForm == this._client.Window, "the window to be active");
             Ui.Click(this._client.Window, "disconnectButton");
 
-            Assert.True(this._client.Thread.Join(TimeSpan.FromSeconds(20)), "the program did not end");
+            Assert.True(this._client.Ended(), "the program did not end");
         }
 
         [Fact]

@@ -156,12 +156,15 @@ namespace SecVoice.Tests
     /// </summary>
     internal sealed class Client
     {
-        public readonly Thread Thread;
+        private readonly ManualResetEventSlim _ended = new ManualResetEventSlim();
         public SecVoice Window;
 
-        private Client(Thread thread)
+        /// <summary>
+        /// True once Program.Main returned.
+        /// </summary>
+        public bool Ended()
         {
-            this.Thread = thread;
+            return this._ended.Wait(TimeSpan.FromSeconds(20));
         }
 
         /// <summary>
@@ -180,10 +183,15 @@ namespace SecVoice.Tests
         /// </summary>
         public static Client Launch()
         {
-            var thread = new Thread(Program.Main);
+            var client = new Client();
+            var thread = new Thread(() =>
+            {
+                Program.Main();
+                client._ended.Set();
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            return new Client(thread);
+            return client;
         }
 
         /// <summary>
@@ -228,7 +236,7 @@ namespace SecVoice.Tests
 
         public void WaitForStatus(int item, string text)
         {
-            Ui.WaitFor(() => StatusBar(item) == text, "status " + text + ", not " + StatusBar(item));
+            Ui.WaitFor(() => StatusBar(item) == text, "status " + text);
         }
 
         public void Type(string controlName, string text)
@@ -241,10 +249,10 @@ namespace SecVoice.Tests
         /// </summary>
         public void Close()
         {
-            if (this.Thread.IsAlive)
+            if (!this._ended.IsSet)
             {
                 Ui.Do(this.Window, () => this.Window.Close());
-                Assert.True(this.Thread.Join(TimeSpan.FromSeconds(20)), "the program did not end");
+                Assert.True(Ended(), "the program did not end");
             }
         }
     }

@@ -33,7 +33,7 @@ namespace SecVoice.Tests
             Form prompt = Ui.Dialog("Benutzername");
             Ui.Do(prompt, () => prompt.Controls.OfType<Button>().Single(b => b.Text == "Abbrechen").PerformClick());
 
-            Assert.True(client.Thread.Join(TimeSpan.FromSeconds(20)), "the program did not end");
+            Assert.True(client.Ended(), "the program did not end");
             Assert.True(Settings.Default.firstRun);
         }
 
@@ -75,7 +75,7 @@ namespace SecVoice.Tests
                 box.Controls.OfType<Button>().OrderBy(b => b.Left).Select(b => b.Text));
             Ui.Answer(box, DialogResult.Cancel);
 
-            Assert.True(client.Thread.Join(TimeSpan.FromSeconds(20)), "the program did not end");
+            Assert.True(client.Ended(), "the program did not end");
         }
     }
 }

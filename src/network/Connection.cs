@@ -67,9 +67,10 @@ namespace SecVoice.network
         }
 
         /// <summary>
-        /// Shows the round trip of one request in the window's status bar, and hands a call that
-        /// waits for this user to the window. Before the window is there, nothing is shown. A lost
-        /// connection ends the pings, since IsConnected is false then.
+        /// Shows the round trip of one request in the window's status bar, on the window's thread,
+        /// and hands a call that waits for this user to the window. Before the window is shown and
+        /// after it closed, nothing is shown. A lost connection ends the pings, since IsConnected
+        /// is false then.
         /// </summary>
         public void Ping(string token)
         {
@@ -84,18 +85,26 @@ namespace SecVoice.network
                 return;
             }
 
+            string ping = watch.ElapsedMilliseconds + " ms";
             SecVoice window = Program.GetSecVoice;
-            if (window == null)
+            if (window == null || !window.IsHandleCreated)
             {
                 return;
             }
 
-            window.UpdatePingLabel(watch.ElapsedMilliseconds + " ms");
-            if (answer.Length > 0)
+            try
             {
-                // A waiting call comes as the caller's number, then the caller's name.
-                string[] caller = answer.Split(new[] { ' ' }, 2);
-                window.IncomingCall(caller[1], int.Parse(caller[0]));
+                window.BeginInvoke((Action) (() => window.UpdatePingLabel(ping)));
+                if (answer.Length > 0)
+                {
+                    // A waiting call comes as the caller's number, then the caller's name.
+                    string[] caller = answer.Split(new[] { ' ' }, 2);
+                    window.IncomingCall(caller[1], int.Parse(caller[0]));
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // The window closed meanwhile.
             }
         }
 

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace NAudio
 {
@@ -128,11 +129,18 @@ namespace NAudio.Wave
 
     /// <summary>
     /// The stand-in microphone: while recording it raises DataAvailable every BufferMilliseconds
-    /// with that many milliseconds of silence.
+    /// with that many milliseconds of silence. Like NAudio's WaveIn, whose callbacks come to a
+    /// hidden window, it raises the event on the thread that created it.
     /// </summary>
     public class WaveIn
     {
-        private Timer _timer;
+        private readonly Control _callbackWindow = new Control();
+        private System.Threading.Timer _timer;
+
+        public WaveIn()
+        {
+            this._callbackWindow.CreateControl();
+        }
 
         public static int DeviceCount
         {
@@ -156,9 +164,13 @@ namespace NAudio.Wave
         public void StartRecording()
         {
             int bytes = this.WaveFormat.AverageBytesPerSecond * this.BufferMilliseconds / 1000;
-            this._timer = new Timer(
-                state => this.DataAvailable?.Invoke(this, new WaveInEventArgs(new byte[bytes])),
+            this._timer = new System.Threading.Timer(state => Raise(new WaveInEventArgs(new byte[bytes])),
                 null, this.BufferMilliseconds, this.BufferMilliseconds);
+        }
+
+        private void Raise(WaveInEventArgs args)
+        {
+            this._callbackWindow.BeginInvoke((Action) (() => this.DataAvailable?.Invoke(this, args)));
         }
 
         public void StopRecording()
@@ -176,7 +188,7 @@ namespace NAudio.Wave
     {
         private const int ChunkMilliseconds = 100;
         private IWaveProvider _provider;
-        private Timer _timer;
+        private System.Threading.Timer _timer;
 
         public static int DeviceCount
         {
@@ -201,7 +213,7 @@ namespace NAudio.Wave
             IWaveProvider provider = this._provider;
             byte[] chunk = new byte[provider.WaveFormat.AverageBytesPerSecond * ChunkMilliseconds / 1000];
             this._timer?.Dispose();
-            this._timer = new Timer(state => provider.Read(chunk, 0, chunk.Length), null, 0, ChunkMilliseconds);
+            this._timer = new System.Threading.Timer(state => provider.Read(chunk, 0, chunk.Length), null, 0, ChunkMilliseconds);
         }
 
         public void Stop()
