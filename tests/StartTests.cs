@@ -17,6 +17,7 @@ namespace SecVoice.Tests
             string ownNumber = first.Text("ownNumberLabel");
             Assert.Matches(@"^Eigene Nummer: \d+$", ownNumber);
             Assert.Equal("SecVoice - Verbunden", first.Window.Text);
+            Assert.StartsWith("Version: 1.0 Build", first.Text("currentVersionLabel"));
             first.Close();
 
             Client second = Client.Start();
