@@ -164,6 +164,7 @@ namespace NAudio.Wave
         public void StartRecording()
         {
             int bytes = this.WaveFormat.AverageBytesPerSecond * this.BufferMilliseconds / 1000;
+            this._timer?.Dispose();
             this._timer = new System.Threading.Timer(state => Raise(new WaveInEventArgs(new byte[bytes])),
                 null, this.BufferMilliseconds, this.BufferMilliseconds);
         }
