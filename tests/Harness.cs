@@ -211,10 +211,12 @@ namespace SecVoice.Tests
                 });
             }
 
+            // Mono reports IsHandleCreated while Form1_Load still runs, but Invoke only reaches the
+            // window's thread once InvokeRequired is true; until then it runs on the caller's.
             client.Window = Ui.WaitFor(() =>
             {
                 SecVoice window = Program.GetSecVoice;
-                return window != before && window.IsHandleCreated ? window : null;
+                return window != before && window.InvokeRequired ? window : null;
             }, "the main window");
             Ui.On(client.Window, () => true);
             return client;

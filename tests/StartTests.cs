@@ -39,18 +39,38 @@ namespace SecVoice.Tests
         }
 
         [Fact]
-        public void TheChosenLanguageShowsAtTheNextStart()
+        public void TheChosenSettingsAndThePhoneBookShowAtTheNextStart()
         {
             Client.NewUser();
-            Client first = Client.Start(Ui.UniqueName("john"));
+            string name = Ui.UniqueName("john");
+            Client first = Client.Start(name);
             var languages = (ComboBox) first.Window.Controls.Find("languageDropdown", true)[0];
             Ui.On(first.Window, () => languages.SelectedItem = "English");
+            Ticked(first, "startOnBootCheckBox", true);
+            Ticked(first, "autoUpdateCheckBox", true);
+            first.Type("serverAdressTextBox", "server02.voice.example");
+            Assert.False(Ticked(first, "developerModeCheckBox", true));
+            Assert.False(Settings.Default.developerMode);
+
+            Ui.Click(first.Window, "getPhoneBookDataButton");
+            Ui.WaitFor(() => PhoneBook(first, 0).Contains(name), "the phone book");
+            Ui.WaitFor(() => first.Text("getPhoneBookDataButton").StartsWith("Daten abrufen (zuletzt: "),
+                "the phone book button to be ready again");
+            string[] users = PhoneBook(first, 0);
             first.Close();
 
+            // Reads the saved settings back from their file, as the next process would.
+            Settings.Default.Reload();
             Client second = Client.Start();
             try
             {
                 Assert.Matches(@"^Own number: \d+$", second.Text("ownNumberLabel"));
+                Assert.True(Ticked(second, "startOnBootCheckBox"));
+                Assert.True(Ticked(second, "autoUpdateCheckBox"));
+                Assert.False(Ticked(second, "developerModeCheckBox"));
+                Assert.Equal("server02.voice.example", second.Text("serverAdressTextBox"));
+                Assert.Equal(users, PhoneBook(second, 0));
+                Assert.All(PhoneBook(second, 2), status => Assert.Equal("Unbekannt", status));
             }
             finally
             {
@@ -58,6 +78,33 @@ namespace SecVoice.Tests
                 Settings.Default.language = "de";
                 Settings.Default.Save();
             }
+        }
+
+        /// <summary>
+        /// Ticks the box first when tick is set, as a user would; gives whether it is checked.
+        /// </summary>
+        private static bool Ticked(Client client, string boxName, bool tick = false)
+        {
+            var box = (CheckBox) client.Window.Controls.Find(boxName, true)[0];
+            return Ui.On(client.Window, () =>
+            {
+                if (tick)
+                {
+                    box.Checked = true;
+                }
+
+                return box.Checked;
+            });
+        }
+
+        /// <summary>
+        /// One column of the phone book's rows: 0 the name, 2 the status.
+        /// </summary>
+        private static string[] PhoneBook(Client client, int column)
+        {
+            var grid = (DataGridView) client.Window.Controls.Find("dataGridView1", true)[0];
+            return Ui.On(grid,
+                () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string) r.Cells[column].Value).ToArray());
         }
     }
 

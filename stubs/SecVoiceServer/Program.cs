@@ -1,6 +1,8 @@
-// Stands in for the SecVoice server: a small working replacement that keeps its users in memory.
-// It registers users, logs them in by token, knows who is connected, places calls and serves the
-// phone book. One request line, one answer line, over TCP:
+// Stands in for the SecVoice server: a small working replacement. It keeps each registered user
+// (number, token, name) as a line of users.txt beside SecVoiceServer.exe and reads them back at
+// start; who is connected and waiting calls stay in memory. It registers users, logs them in by
+// token, knows who is connected, places calls and serves the phone book. One request line, one
+// answer line, over TCP:
 //   REGISTER <name>                     -> OK <token> <number>
 //   LOGIN <token>                       -> OK <number>
 //   PING <token>                        -> OK, or OK <caller number> <caller name> for a waiting call
@@ -33,11 +35,26 @@ namespace SecVoiceServer
         private static readonly List<User> Users = new List<User>();
 
         /// <summary>
+        /// The registered users, one line each: number, token and name, separated by spaces.
+        /// </summary>
+        private static readonly string UsersFile =
+            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.txt");
+
+        /// <summary>
         /// Listens on 127.0.0.1 at port 16550, or at the port given as the first argument.
         /// </summary>
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 16550;
+            if (File.Exists(UsersFile))
+            {
+                foreach (string line in File.ReadAllLines(UsersFile))
+                {
+                    string[] fields = line.Split(new[] { ' ' }, 3);
+                    Users.Add(new User { Number = int.Parse(fields[0]), Token = fields[1], Name = fields[2] });
+                }
+            }
+
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine($"SecVoice-Server (Platzhalter) hört auf 127.0.0.1:{port}");
@@ -106,6 +123,7 @@ namespace SecVoiceServer
 
                     var user = new User { Name = name, Number = 1000 + Users.Count, Token = Guid.NewGuid().ToString("N") };
                     Users.Add(user);
+                    File.AppendAllText(UsersFile, $"{user.Number} {user.Token} {user.Name}\n");
                     StartSession(ref session, user);
                     return $"OK {user.Token} {user.Number}";
                 case "LOGIN":
