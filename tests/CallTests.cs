@@ -97,10 +97,36 @@ namespace SecVoice.Tests
         [Fact]
         public void StartShowsVoiceDataAndStopEndsIt()
         {
-            Ui.Click(this._client.Window, "startButton");
+            SecVoice window = this._client.Window;
+            var settingsTab = (TabPage) window.Controls.Find("settingsTab", true)[0];
+            foreach (string[] device in new[]
+            {
+                new[] { "audioInputDeviceDropdown", "Mikrofon (Platzhalter)" },
+                new[] { "audioOutputDeviceDropdown", "Lautsprecher (Platzhalter)" }
+            })
+            {
+                var dropdown = (ComboBox) window.Controls.Find(device[0], true)[0];
+                Assert.Equal(new object[] { device[1] }, Ui.On(window, () => dropdown.Items.Cast<object>().ToArray()));
+                Ui.On(window, () =>
+                {
+                    ((TabControl) settingsTab.Parent).SelectTab(settingsTab);
+                    dropdown.SelectedItem = device[1];
+                    return dropdown.SelectedIndex;
+                });
+            }
+
+            Ui.Click(window, "startButton");
             this._client.WaitForStatus(2, "voice data avaliable");
 
-            Ui.Click(this._client.Window, "stopButton");
+            // The button names what the next click does; micMuted is static, so it ends false.
+            Ui.Click(window, "micMuteButton");
+            Assert.Equal("Mikrofon aktivieren", this._client.Text("micMuteButton"));
+            Assert.True(SecVoice.micMuted);
+            Ui.Click(window, "micMuteButton");
+            Assert.Equal("Mikrofon deaktivieren", this._client.Text("micMuteButton"));
+            Assert.False(SecVoice.micMuted);
+
+            Ui.Click(window, "stopButton");
             Ui.WaitFor(() => Regex.IsMatch(this._client.StatusBar(2), @"^\d+ ms$"), "the ping after stop");
         }
 
