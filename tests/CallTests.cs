@@ -99,6 +99,7 @@ namespace SecVoice.Tests
         {
             SecVoice window = this._client.Window;
             var settingsTab = (TabPage) window.Controls.Find("settingsTab", true)[0];
+            Ui.On(window, () => ((TabControl) settingsTab.Parent).SelectedTab = settingsTab);
             foreach (string[] device in new[]
             {
                 new[] { "audioInputDeviceDropdown", "Mikrofon (Platzhalter)" },
@@ -107,12 +108,7 @@ namespace SecVoice.Tests
             {
                 var dropdown = (ComboBox) window.Controls.Find(device[0], true)[0];
                 Assert.Equal(new object[] { device[1] }, Ui.On(window, () => dropdown.Items.Cast<object>().ToArray()));
-                Ui.On(window, () =>
-                {
-                    ((TabControl) settingsTab.Parent).SelectTab(settingsTab);
-                    dropdown.SelectedItem = device[1];
-                    return dropdown.SelectedIndex;
-                });
+                Ui.On(window, () => dropdown.SelectedItem = device[1]);
             }
 
             Ui.Click(window, "startButton");
