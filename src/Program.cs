@@ -18,7 +18,11 @@ namespace SecVoice
         {
             Application.EnableVisualStyles();
             GetSecVoice = new SecVoice();
-            Application.Run(GetSecVoice);
+            // A window that Cancel closed while it was being made is not shown.
+            if (!GetSecVoice.IsDisposed)
+            {
+                Application.Run(GetSecVoice);
+            }
         }
     }
 }

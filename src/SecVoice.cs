@@ -58,18 +58,19 @@ namespace SecVoice
         public EnumConnectionState _state = EnumConnectionState.NOT_CONNECTED;
 
         /// <summary>
-        /// Connects, then registers on first run or logs in with the stored token. On failure the
-        /// user picks Retry, which runs this whole method again from the top with a new Connection,
-        /// or Cancel, which disconnects and exits.
+        /// Connects to the stored server address, then registers on first run or logs in with the
+        /// stored token. On failure the user picks Retry, which disconnects and runs this whole
+        /// method again from the top with a new Connection, or Cancel, which disconnects and closes
+        /// the window before it is shown, so that the program ends.
         /// </summary>
         public void Initialize()
         {
-            con = new Connection("127.0.0.1", 16550);
+            con = new Connection(Settings.Default.serverAddress, 16550);
             ownNumber = Settings.Default.number;
             Username = Settings.Default.username;
             token = Settings.Default.token;
 
-            if (!Settings.Default.developerMode)
+            if (Settings.Default.developerMode)
             {
                 ConsoleLoader.AllocConsole();
             }
@@ -91,7 +92,7 @@ namespace SecVoice
                     if (Popups.InputBox("Benutzername", "Bitte gebe einen Benutzernamen ein!", ref Username)
                         .Equals(DialogResult.Cancel))
                     {
-                        Application.Exit();
+                        Close();
                         return;
                     }
 
@@ -140,11 +141,12 @@ namespace SecVoice
                 if (result == DialogResult.Cancel)
                 {
                     con.Disconnect();
-                    Application.Exit();
+                    Close();
                 }
                 else if (result == DialogResult.Retry)
                 {
-                    //Wir brauchen hier nicht mehr zu tun, wir versuchen einfach den init nochmal.
+                    //Wir schließen nur die alte Verbindung und versuchen einfach den init nochmal.
+                    con.Disconnect();
                     Initialize();
                 }
 
@@ -222,7 +224,7 @@ namespace SecVoice
                 currentNumber = int.Parse(numberTextBox.Text);
                 Dial(currentNumber);
             }
-            catch (FormatException exception)
+            catch (Exception exception) when (exception is FormatException || exception is OverflowException)
             {
                 Popups.noValidNumber("Das ist keine gültige Rufnummer!");
             }
@@ -307,14 +309,13 @@ namespace SecVoice
             XmlNode xmlPhoneBook = doc.ChildNodes[1];
             if (xmlPhoneBook.Name.Equals("PhoneBook"))
             {
-                if (xmlPhoneBook.FirstChild.Name.Equals("PhoneBookEntry"))
+                if (xmlPhoneBook.FirstChild != null && xmlPhoneBook.FirstChild.Name.Equals("PhoneBookEntry"))
                 {
                     // Invoke lets this code run from the UI thread and from worker threads alike.
                     getPhoneBookDataButton.Invoke((Action) (() =>
                     {
-                        getPhoneBookDataButton.Text = $"Daten abrufen (zuletzt: {date()})";
+                        getPhoneBookDataButton.Text = $"Daten abrufen (zuletzt: {Settings.Default.lastPhonebookUpdate})";
                     }));
-                    Settings.Default.lastPhonebookUpdate = date();
                     Settings.Default.phoneBook = doc.OuterXml;
                     Settings.Default.Save();
 
@@ -362,8 +363,7 @@ namespace SecVoice
 
         /// <summary>
         /// Current time with two-digit hour, minute and second; at 9:05:03 the time part is
-        /// "09:05:03". The date part comes from the current culture's short date text with its
-        /// midnight time removed.
+        /// "09:05:03". The date part is the current culture's short date text.
         /// </summary>
         private String date()
         {
@@ -386,7 +386,7 @@ namespace SecVoice
                 second = "0" + DateTime.Now.Second.ToString();
             }
 
-            return DateTime.Now.Date.ToString().Replace(" 00:00:00", "") + " " + hour + ":" + minute + ":" + second;
+            return DateTime.Now.ToShortDateString() + " " + hour + ":" + minute + ":" + second;
         }
 
         private void checkForUpdatesButton_Click(object sender, EventArgs e)
@@ -404,7 +404,18 @@ namespace SecVoice
         {
             var wc = new WebClient();
             this.Invoke(new Action(()=>checkForUpdatesButton.Text = "Prüfen, bitte warten..."));
-            string overrideThis = wc.DownloadString("https://voice-updates.example/update/version.txt");
+            string overrideThis;
+            try
+            {
+                overrideThis = wc.DownloadString("https://voice-updates.example/update/version.txt");
+            }
+            catch (WebException e)
+            {
+                this.Invoke(new Action(()=>checkForUpdatesButton.Text =
+                    Resources.SVUpdater_lastCheckedForUpdates + Settings.Default.lastCheckedForUpdate + ")"));
+                MessageBox.Show("Die Suche nach Updates ist fehlgeschlagen:\r\n" + e.Message, "SecVoice-Update");
+                return;
+            }
 
             Settings.Default.lastCheckedForUpdate = date();
             Settings.Default.Save();
@@ -469,15 +480,26 @@ namespace SecVoice
                 getPhoneBookDataButton.Text =
                     $"Daten werden abgerufen, bitte warten...";
             }));
-            XmlDocument xmlDoc = con.GetPhoneBook(token);
-            XmlNode xmlPhoneBook = xmlDoc.ChildNodes[1];
-            if (xmlPhoneBook.Name.Equals("PhoneBook"))
+            string resultText = "Daten konnten nicht abgerufen werden!";
+            XmlDocument xmlDoc = new XmlDocument();
+            try
             {
-                if (xmlPhoneBook.FirstChild.Name.Equals("PhoneBookEntry"))
+                xmlDoc = con.GetPhoneBook(token);
+            }
+            catch (IOException)
+            {
+                // Without a connection the document stays empty, and nothing is loaded.
+            }
+
+            XmlNode xmlPhoneBook = xmlDoc.ChildNodes[1];
+            if (xmlPhoneBook != null && xmlPhoneBook.Name.Equals("PhoneBook"))
+            {
+                if (xmlPhoneBook.FirstChild != null && xmlPhoneBook.FirstChild.Name.Equals("PhoneBookEntry"))
                 {
                     Settings.Default.lastPhonebookUpdate = date();
                     Settings.Default.phoneBook = xmlDoc.OuterXml;
                     Settings.Default.Save();
+                    resultText = "Daten erfolgreich abgerufen!";
                     dataGridView1.Invoke((Action) (() => { dataGridView1.Rows.Clear(); }));
                     foreach (XmlNode entry in xmlPhoneBook.ChildNodes)
                     {
@@ -508,18 +530,18 @@ namespace SecVoice
                 }
             }
 
-            // The button stays disabled for 3 seconds to show the success text, which also blocks
+            // The button stays disabled for 3 seconds to show the result text, which also blocks
             // a second refresh during that time.
             getPhoneBookDataButton.Invoke((Action) (() =>
             {
-                getPhoneBookDataButton.Text = "Daten erfolgreich abgerufen!";
+                getPhoneBookDataButton.Text = resultText;
                 getPhoneBookDataButton.Enabled = false;
             }));
             Thread.Sleep(TimeSpan.FromSeconds(3));
             getPhoneBookDataButton.Invoke((Action) (() =>
             {
                 getPhoneBookDataButton.Text =
-                    $"Daten abrufen (zuletzt: {date()})";
+                    $"Daten abrufen (zuletzt: {Settings.Default.lastPhonebookUpdate})";
                 getPhoneBookDataButton.Enabled = true;
             }));
         }

@@ -64,13 +64,17 @@ namespace SecVoice.Tests
         [Fact]
         public void ANumberThatIsNoNumberShowsThePopup()
         {
-            this._client.Type("numberTextBox", "abc");
-            Ui.Click(this._client.Window, "connectButton");
+            // Letters, and a number too long for an int.
+            foreach (string number in new[] { "abc", "004915112345678" })
+            {
+                this._client.Type("numberTextBox", number);
+                Ui.Click(this._client.Window, "connectButton");
 
-            Form box = Ui.Dialog("SecVoice");
-            Assert.Equal("Das ist keine gültige Rufnummer!", Ui.MessageText(box));
-            Ui.Answer(box, DialogResult.OK);
-            Assert.Equal("Status: IDLE", this._client.StatusBar(0));
+                Form box = Ui.Dialog("SecVoice");
+                Assert.Equal("Das ist keine gültige Rufnummer!", Ui.MessageText(box));
+                Ui.Answer(box, DialogResult.OK);
+                Assert.Equal("Status: IDLE", this._client.StatusBar(0));
+            }
         }
 
         [Fact]
@@ -90,6 +94,15 @@ namespace SecVoice.Tests
             Ui.Do(grid, () => contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, other.Index) }));
 
             this._client.WaitForStatus(0, "Status: Klingeln...");
+            Ui.WaitFor(() => this._client.Text("getPhoneBookDataButton").StartsWith("Daten abrufen (zuletzt: "),
+                "the phone book button to be ready again");
+
+            // A lost connection keeps the rows and says so.
+            this._client.Window.con.Disconnect();
+            Ui.Click(this._client.Window, "getPhoneBookDataButton");
+            Ui.WaitFor(() => this._client.Text("getPhoneBookDataButton") == "Daten konnten nicht abgerufen werden!",
+                "the failure to show");
+            Assert.Equal(this._otherName, Ui.On(grid, () => other.Cells[0].Value));
             Ui.WaitFor(() => this._client.Text("getPhoneBookDataButton").StartsWith("Daten abrufen (zuletzt: "),
                 "the phone book button to be ready again");
         }
@@ -134,6 +147,17 @@ namespace SecVoice.Tests
             Ui.Click(this._client.Window, "disconnectButton");
 
             Assert.True(this._client.Ended(), "the program did not end");
+        }
+
+        [Fact]
+        public void AnUpdateCheckWithoutUpdateServerTellsItFailed()
+        {
+            Ui.Click(this._client.Window, "checkForUpdatesButton");
+
+            Form box = Ui.Dialog("SecVoice-Update");
+            Assert.StartsWith("Die Suche nach Updates ist fehlgeschlagen:", Ui.MessageText(box));
+            Ui.Answer(box, DialogResult.OK);
+            Assert.Equal("Prüfe auf Updates (zuletzt: NaN)", this._client.Text("checkForUpdatesButton"));
         }
 
         [Fact]

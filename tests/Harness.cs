@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -120,6 +121,26 @@ namespace SecVoice.Tests
             WaitFor(() => !OpenForms().Contains(dialog), "the dialog to close");
         }
 
+        /// <summary>
+        /// Runs the action and gives the exceptions that reached a window's thread meanwhile.
+        /// </summary>
+        public static List<Exception> Errors(Action action)
+        {
+            var errors = new List<Exception>();
+            ThreadExceptionEventHandler handler = (sender, e) => errors.Add(e.Exception);
+            Application.ThreadException += handler;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+
+            return errors;
+        }
+
         public static T On<T>(Control control, Func<T> read)
         {
             return (T) control.Invoke(read);
@@ -190,6 +211,8 @@ namespace SecVoice.Tests
                 client._ended.Set();
             });
             thread.SetApartmentState(ApartmentState.STA);
+            // A start that a failing test leaves waiting in a dialog does not keep the runner alive.
+            thread.IsBackground = true;
             thread.Start();
             return client;
         }

@@ -30,12 +30,63 @@ namespace SecVoice.Tests
         public void CancelAtTheNamePromptEndsTheProgramUnregistered()
         {
             Client.NewUser();
-            Client client = Client.Launch();
-            Form prompt = Ui.Dialog("Benutzername");
-            Ui.Do(prompt, () => prompt.Controls.OfType<Button>().Single(b => b.Text == "Abbrechen").PerformClick());
+            Assert.Empty(Ui.Errors(() =>
+            {
+                Client client = Client.Launch();
+                Form prompt = Ui.Dialog("Benutzername");
+                Ui.Do(prompt, () => prompt.Controls.OfType<Button>().Single(b => b.Text == "Abbrechen").PerformClick());
 
-            Assert.True(client.Ended(), "the program did not end");
+                Assert.True(client.Ended(), "the program did not end");
+            }));
             Assert.True(Settings.Default.firstRun);
+        }
+
+        [Fact]
+        public void WithoutSoundDevicesAndWithAnEmptyPhoneBookTheWindowShowsEmptyLists()
+        {
+            Client.NewUser();
+            Settings.Default.phoneBook = "<?xml version=\"1.0\" encoding=\"utf-8\"?><PhoneBook></PhoneBook>";
+            Settings.Default.Save();
+            NAudio.Wave.WaveIn.DeviceCount = 0;
+            NAudio.Wave.WaveOut.DeviceCount = 0;
+            try
+            {
+                Assert.Empty(Ui.Errors(() =>
+                {
+                    Client client = Client.Start(Ui.UniqueName("ida"));
+                    Assert.Empty(PhoneBook(client, 0));
+                    foreach (string name in new[] { "audioInputDeviceDropdown", "audioOutputDeviceDropdown" })
+                    {
+                        var dropdown = (ComboBox) client.Window.Controls.Find(name, true)[0];
+                        Assert.Equal(0, Ui.On(client.Window, () => dropdown.Items.Count));
+                    }
+
+                    client.Close();
+                }));
+            }
+            finally
+            {
+                NAudio.Wave.WaveIn.DeviceCount = 1;
+                NAudio.Wave.WaveOut.DeviceCount = 1;
+            }
+        }
+
+        [Fact]
+        public void AStoredServerAddressWhereNoServerListensShowsTheErrorBox()
+        {
+            Settings.Default.serverAddress = "127.0.0.2";
+            Settings.Default.Save();
+            try
+            {
+                Client client = Client.Launch();
+                Ui.Answer(Ui.Dialog("SecVoice-Fehler - scheisse man :("), DialogResult.Cancel);
+                Assert.True(client.Ended(), "the program did not end");
+            }
+            finally
+            {
+                Settings.Default.serverAddress = "127.0.0.1";
+                Settings.Default.Save();
+            }
         }
 
         [Fact]
@@ -48,7 +99,7 @@ namespace SecVoice.Tests
             Ui.On(first.Window, () => languages.SelectedItem = "English");
             Ticked(first, "startOnBootCheckBox", true);
             Ticked(first, "autoUpdateCheckBox", true);
-            first.Type("serverAdressTextBox", "server02.voice.example");
+            first.Type("serverAdressTextBox", "localhost");
             Assert.False(Ticked(first, "developerModeCheckBox", true));
             Assert.False(Settings.Default.developerMode);
 
@@ -68,13 +119,14 @@ namespace SecVoice.Tests
                 Assert.True(Ticked(second, "startOnBootCheckBox"));
                 Assert.True(Ticked(second, "autoUpdateCheckBox"));
                 Assert.False(Ticked(second, "developerModeCheckBox"));
-                Assert.Equal("server02.voice.example", second.Text("serverAdressTextBox"));
+                Assert.Equal("localhost", second.Text("serverAdressTextBox"));
                 Assert.Equal(users, PhoneBook(second, 0));
                 Assert.All(PhoneBook(second, 2), status => Assert.Equal("Unbekannt", status));
             }
             finally
             {
                 second.Close();
+                Settings.Default.serverAddress = "127.0.0.1";
                 Settings.Default.language = "de";
                 Settings.Default.Save();
             }
@@ -116,14 +168,17 @@ namespace SecVoice.Tests
         [Fact]
         public void WithoutServerTheErrorBoxComesAndCancelEndsTheProgram()
         {
-            Client client = Client.Launch();
-            Form box = Ui.Dialog("SecVoice-Fehler - scheisse man :(");
-            Assert.Equal(
-                new[] { "Retry", "Cancel" },
-                box.Controls.OfType<Button>().OrderBy(b => b.Left).Select(b => b.Text));
-            Ui.Answer(box, DialogResult.Cancel);
+            Assert.Empty(Ui.Errors(() =>
+            {
+                Client client = Client.Launch();
+                Form box = Ui.Dialog("SecVoice-Fehler - scheisse man :(");
+                Assert.Equal(
+                    new[] { "Retry", "Cancel" },
+                    box.Controls.OfType<Button>().OrderBy(b => b.Left).Select(b => b.Text));
+                Ui.Answer(box, DialogResult.Cancel);
 
-            Assert.True(client.Ended(), "the program did not end");
+                Assert.True(client.Ended(), "the program did not end");
+            }));
         }
     }
 }

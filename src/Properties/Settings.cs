@@ -102,8 +102,11 @@ namespace SecVoice.Properties
             set { this["autoUpdate"] = value; }
         }
 
+        /// <summary>
+        /// Address of the server connected to at start; port 16550.
+        /// </summary>
         [UserScopedSetting]
-        [DefaultSettingValue("server01.voice.example")]
+        [DefaultSettingValue("127.0.0.1")]
         public string serverAddress
         {
             get { return (string) this["serverAddress"]; }

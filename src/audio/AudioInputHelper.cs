@@ -19,8 +19,8 @@ namespace SecVoice.audio
         {
             // set the buffer milliseconds to 20 for opus <50ms algorithmic delay settings
             this._waveIn.BufferMilliseconds = 20;
-            // set the format to 48kHz with the channel count of the first input device
-            this._waveIn.WaveFormat = new WaveFormat(48000, WaveIn.GetCapabilities(0).Channels);
+            // set the format to 48kHz with the channel count of the first input device, or mono without one
+            this._waveIn.WaveFormat = new WaveFormat(48000, WaveIn.DeviceCount > 0 ? WaveIn.GetCapabilities(0).Channels : 1);
             // subscribe the data avaliable event
             this._waveIn.DataAvailable += DataAvaliable;
         }

@@ -6,7 +6,8 @@ using NAudio.CoreAudioApi;
 namespace SecVoice.audio
 {
     /// <summary>
-    /// Plays received PCM from a buffer at 48 kHz with the channel count of output device 0.
+    /// Plays received PCM from a buffer at 48 kHz with the channel count of output device 0, or mono
+    /// when there is no output device.
     /// </summary>
     public class AudioOutputHelper
     {
@@ -14,17 +15,19 @@ namespace SecVoice.audio
         /// <summary>
         /// Incoming data must match this format, because no conversion is done before playback.
         /// </summary>
-        private BufferedWaveProvider _voiceBuffer = new BufferedWaveProvider(new WaveFormat(48000, WaveOut.GetCapabilities(0).Channels));
+        private BufferedWaveProvider _voiceBuffer = new BufferedWaveProvider(new WaveFormat(48000, WaveOut.DeviceCount > 0 ? WaveOut.GetCapabilities(0).Channels : 1));
         /// <summary>
         /// Returns the current connected default audio output device.
         /// </summary>
         /// <returns></returns>
         public MMDevice GetDefaultAudioOutputDevice()
         {
-            MMDeviceEnumerator deveiceEnumerator= new MMDeviceEnumerator();
-            // Render and Multimedia select the system default playback endpoint, which may not be
-            // the device set by number.
-            return deveiceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Multimedia);
+            using (MMDeviceEnumerator deveiceEnumerator= new MMDeviceEnumerator())
+            {
+                // Render and Multimedia select the system default playback endpoint, which may not be
+                // the device set by number.
+                return deveiceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Multimedia);
+            }
         }
 
         /// <summary>

@@ -17,9 +17,9 @@ namespace NAudio
         {
         }
 
-        internal static void CheckDevice(int deviceNumber)
+        internal static void CheckDevice(int deviceNumber, int deviceCount)
         {
-            if (deviceNumber != 0)
+            if (deviceNumber < 0 || deviceNumber >= deviceCount)
             {
                 throw new MmException("BadDeviceId calling GetCapabilities");
             }
@@ -142,14 +142,14 @@ namespace NAudio.Wave
             this._callbackWindow.CreateControl();
         }
 
-        public static int DeviceCount
-        {
-            get { return 1; }
-        }
+        /// <summary>
+        /// One device; a test sets 0 for a machine without one.
+        /// </summary>
+        public static int DeviceCount { get; set; } = 1;
 
         public static WaveInCapabilities GetCapabilities(int deviceNumber)
         {
-            MmException.CheckDevice(deviceNumber);
+            MmException.CheckDevice(deviceNumber, DeviceCount);
             return new WaveInCapabilities { Channels = 1, ProductName = "Mikrofon (Platzhalter)" };
         }
 
@@ -191,14 +191,14 @@ namespace NAudio.Wave
         private IWaveProvider _provider;
         private System.Threading.Timer _timer;
 
-        public static int DeviceCount
-        {
-            get { return 1; }
-        }
+        /// <summary>
+        /// One device; a test sets 0 for a machine without one.
+        /// </summary>
+        public static int DeviceCount { get; set; } = 1;
 
         public static WaveOutCapabilities GetCapabilities(int deviceNumber)
         {
-            MmException.CheckDevice(deviceNumber);
+            MmException.CheckDevice(deviceNumber, DeviceCount);
             return new WaveOutCapabilities { Channels = 2, ProductName = "Lautsprecher (Platzhalter)" };
         }
 
@@ -257,11 +257,18 @@ namespace NAudio.CoreAudioApi
     /// <summary>
     /// Lists the audio endpoints: the one stand-in device is the default for every use.
     /// </summary>
-    public class MMDeviceEnumerator
+    public class MMDeviceEnumerator : IDisposable
     {
         public MMDevice GetDefaultAudioEndpoint(DataFlow dataFlow, Role role)
         {
             return new MMDevice();
+        }
+
+        /// <summary>
+        /// The stand-in holds nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }
