@@ -59,6 +59,15 @@ namespace SecVoice.Tests
 
             this._client.WaitForStatus(0, "Status: Fehler");
             Assert.True(Ui.On(this._client.Window, () => this._client.Window.Controls.Find("connectButton", true)[0].Enabled));
+
+            // A lost connection fails the same way.
+            this._client.Type("numberTextBox", this._otherLogin[1]);
+            this._client.Window.con.Disconnect();
+            Assert.Empty(Ui.Errors(() =>
+            {
+                Ui.Click(this._client.Window, "connectButton");
+                this._client.WaitForStatus(0, "Status: Fehler");
+            }));
         }
 
         [Fact]

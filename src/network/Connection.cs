@@ -109,11 +109,19 @@ namespace SecVoice.network
         }
 
         /// <summary>
-        /// Asks the server to call number; true when it placed the call.
+        /// Asks the server to call number; true when it placed the call, false also when the
+        /// connection is lost.
         /// </summary>
         public bool Dial(string token, int number, int ownNumber)
         {
-            return Request($"DIAL {token} {number} {ownNumber}") == "OK";
+            try
+            {
+                return Request($"DIAL {token} {number} {ownNumber}") == "OK";
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
