@@ -481,16 +481,7 @@ namespace SecVoice
                     $"Daten werden abgerufen, bitte warten...";
             }));
             string resultText = "Daten konnten nicht abgerufen werden!";
-            XmlDocument xmlDoc = new XmlDocument();
-            try
-            {
-                xmlDoc = con.GetPhoneBook(token);
-            }
-            catch (IOException)
-            {
-                // Without a connection the document stays empty, and nothing is loaded.
-            }
-
+            XmlDocument xmlDoc = con.GetPhoneBook(token);
             XmlNode xmlPhoneBook = xmlDoc.ChildNodes[1];
             if (xmlPhoneBook != null && xmlPhoneBook.Name.Equals("PhoneBook"))
             {

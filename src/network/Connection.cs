@@ -126,12 +126,21 @@ namespace SecVoice.network
 
         /// <summary>
         /// The phone book: the XML declaration, then a PhoneBook root with one PhoneBookEntry per
-        /// user, holding name, number and whether the user is connected now.
+        /// user, holding name, number and whether the user is connected now. An empty document when
+        /// the connection is lost.
         /// </summary>
         public XmlDocument GetPhoneBook(string token)
         {
             var doc = new XmlDocument();
-            doc.LoadXml(Expect("PHONEBOOK " + token));
+            try
+            {
+                doc.LoadXml(Expect("PHONEBOOK " + token));
+            }
+            catch (IOException)
+            {
+                // The document stays empty, so the caller finds no PhoneBook to load.
+            }
+
             return doc;
         }
 
